@@ -11,6 +11,72 @@ namespace TsuQuest
 {
     public partial class Form1 : Form
     {
+        string g_sThisTitle = "tsuQuestFollow";
+        string g_sWebBrowserLicenseExist = "";
+        string g_NinAddressFname;
+        string sSaveNinAddress = "";
+        string g_LastAccountFileName = "";
+        string g_LastTsuUserFileName = "";
+        string g_sLastClickLink;
+        string g_sLastClickHref;
+        string g_sGetLastID = "-";
+        bool bMyPCNin;
+        bool bServerNin;
+        bool bRegistryKeyExist;
+        bool formLicenseExec;
+        bool dataGridViewAccount_New;
+        int dataGridViewAccount_CopyCount = 1;
+        int license_mess_type;
+        int g_iCheckCnt;
+        FormLicenseWait formLicenseWait;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            Text = g_sThisTitle;
+            LoadRegistryKey();
+            SetLicenseFlag(false);
+            if (bMyPCNin)
+            {
+                license_mess_type = 0;
+                Opacity = 0;
+                StartLicenseWindow();
+                StartLicenceServer();
+            }
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            SaveRegistryKey();
+        }
+
+        private void buttonLicenseDoui_Click(object sender, EventArgs e)
+        {
+            license_mess_type = 1;
+            StartLicenseWindow();
+            StartLicenceServer();
+        }
+
+        void SetLicenseFlag(bool bFlag)
+        {
+            AllButtonEnable_ONOFF(bFlag);
+        }
+
+        void NinMsg()
+        {
+            MessageBox.Show("ライセンス認証されました");
+        }
+
+        //認証ファイル名作成
+        void MakeNinAddressFileName()
+        {
+            g_NinAddressFname = textBoxLicenseAddress.Text.Replace("@", "_").Replace(".", "_");
+        }
+
         //########################## ライセンス認証 #############################
         void StartLicenceServer()
         {
@@ -904,12 +970,44 @@ namespace TsuQuest
             }
         }
 
+        void PutLog(string sLog)
+        {
+            textBoxLog.AppendText(sLog + "\r\n");
+        }
+
+        void AllButtonEnable_ONOFF(bool bFlag)
+        {
+            buttonFollow.Enabled = bFlag;
+            buttonLike.Enabled = bFlag;
+            buttonAddFriend.Enabled = bFlag;
+            buttonAutoMode.Enabled = bFlag;
+        }
+
+        void AccountComboBoxUpdate()
+        {
+            string sSelect = comboBoxLogin.Text;
+            comboBoxLogin.Items.Clear();
+            for (int r = 0; r < dataGridViewAccount.Rows.Count; r++)
+            {
+                if (dataGridViewAccount.Rows[r].Cells[0].Value != null)
+                    comboBoxLogin.Items.Add(dataGridViewAccount.Rows[r].Cells[0].Value.ToString());
+            }
+            comboBoxLogin.SelectedIndex = comboBoxLogin.Items.IndexOf(sSelect);
+        }
+
+        private void timerSEC_Tick(object sender, EventArgs e)
+        {
+            if (progressBarExec.Value < progressBarExec.Maximum) progressBarExec.Value++;
+        }
+
         void Teishi()
         {
             PutLog("停止しました");
 
             timerFollowLikeAddFriend.Stop();
             timerSEC.Stop();
+            timerAutoModeWait.Stop();
+            timerAutoModeWait2.Stop();
             //ボタンを有効にする
             AllButtonEnable_ONOFF(true);
             progressBarExec.Visible = false;

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TsuQuest
+{
+    public partial class FormLicenseWait : Form
+    {
+        public FormLicenseWait()
+        {
+            InitializeComponent();
+        }
+    }
+}
