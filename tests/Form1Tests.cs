@@ -118,7 +118,7 @@ namespace TsuQuest.Tests
                 var shown = Click(f, "buttonLicenseAccountDeleteLine", DialogResult.Yes);
                 Assert.Equal("選択行を本当に削除しますか？", shown[0]);
                 Assert.Equal("花子", grid.Rows[0].Cells[0].Value);
-                Assert.Equal(1, login.Items.Count);
+                Assert.Single(login.Items);
 
                 // changed: Load asks to save first; No, then Cancel leaves the grid as it is
                 shown = Click(f, "buttonLicenseAccountLoad", DialogResult.No, null);
