@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -61,7 +62,7 @@ namespace TsuQuest.Tests
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                foreach (Form d in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!d.Modal || !d.Visible || done.Contains(d)) continue;
                     done.Add(d);
@@ -107,11 +108,6 @@ namespace TsuQuest.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form d in forms) yield return d;
         }
     }
 }
