@@ -796,8 +796,10 @@ namespace TsuQuest
 
                     while ((sLine = fp.ReadLine()) != null)
                     {
+                        if (sLine == "") continue;
                         //カンマで分割して配列に格納する.
                         string[] stArray = sLine.Split(',');
+                        Array.Resize(ref stArray, 4);
 
                         dataGridViewAccount.Rows.Add(stArray[0], stArray[1], stArray[2], stArray[3]);
                     }
@@ -944,7 +946,7 @@ namespace TsuQuest
 
             for (int r = 0; r < dataGridViewAccount.Rows.Count - 1; r++)
             {
-                if (dataGridViewAccount.Rows[r].Cells[0].Value.ToString().Equals(comboBoxLogin.Text))
+                if (Convert.ToString(dataGridViewAccount.Rows[r].Cells[0].Value).Equals(comboBoxLogin.Text))
                 {
                     SetClipID(r);
                     break;
@@ -962,7 +964,7 @@ namespace TsuQuest
 
             for (int r = 0; r < dataGridViewAccount.Rows.Count - 1; r++)
             {
-                if (dataGridViewAccount.Rows[r].Cells[0].Value.ToString().Equals(comboBoxLogin.Text))
+                if (Convert.ToString(dataGridViewAccount.Rows[r].Cells[0].Value).Equals(comboBoxLogin.Text))
                 {
                     SetClipPass(r);
                     break;
