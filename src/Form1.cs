@@ -405,7 +405,7 @@ namespace TsuQuest
                 HtmlElementCollection coll = doc.Links;
                 foreach (HtmlElement link in coll)
                 {
-                    if (link.GetAttribute("a") != null && link.GetAttribute("href").ToString().IndexOf(sKey) >= 0)
+                    if (link.GetAttribute("a") != null && link.GetAttribute("href").IndexOf(sKey) >= 0)
                     {
                         g_sLastClickHref = link.GetAttribute("href");
                         link.InvokeMember("Click");
@@ -718,7 +718,6 @@ namespace TsuQuest
             {
                 if (dataGridViewAccount.CurrentRow.Index < dataGridViewAccount.RowCount - 1)
                 {
-                    int index = dataGridViewAccount.CurrentRow.Index;
                     dataGridViewAccount.Rows.RemoveAt(dataGridViewAccount.CurrentRow.Index);
                 }
                 AccountComboBoxUpdate();
